@@ -13,7 +13,7 @@ namespace Tabunganku
         /// <returns></returns>
         public string GetNewsLength()
         {
-            string domain = "http://calnetix.github.io/Tabunganku/";
+            string domain = Properties.Settings.Default.NewsSite;
             string url = "NewsLength.txt";
             WebRequest webRequest = WebRequest.Create(domain + url);
             WebResponse webResponse = webRequest.GetResponse();
@@ -28,7 +28,7 @@ namespace Tabunganku
         public void GetNews()
         {
             news = new string[int.Parse(GetNewsLength())];
-            string domain = "http://calnetix.github.io/Tabunganku/";
+            string domain = Properties.Settings.Default.NewsSite;
             string url = "news.tbnk";
             WebRequest webRequest = WebRequest.Create(domain + url);
             WebResponse webResponse = webRequest.GetResponse();

@@ -62,7 +62,7 @@ namespace Tabunganku
                 string body;
                 using (WebClient client = new WebClient())
                 {
-                    string htmlCode = client.DownloadString("https://pages.example/Tabunganku/Verifikasi.html");
+                    string htmlCode = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Verifikasi.html");
                     body = htmlCode;
                     // Only the username is HTML-encoded, and every occurrence of "Username" in the
                     // template is replaced, markup included.
@@ -71,17 +71,17 @@ namespace Tabunganku
                 }
                 //Sending Email
                 MailMessage message = new MailMessage();
-                SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+                SmtpClient smtp = new SmtpClient(Properties.Settings.Default.SmtpHost);
                 message.From = new MailAddress("admin@mailer.example", "Admin Tabunganku");
                 message.To.Add(email);
                 message.Subject = "Verifikasi Tabunganku";
                 message.Body = body;
                 message.IsBodyHtml = true;
-                smtp.Port = 587;
+                smtp.Port = Properties.Settings.Default.SmtpPort;
                 // The password is fetched over the network on every send, so each mail makes two
                 // web requests before SMTP starts.
                 smtp.Credentials = new System.Net.NetworkCredential("admin@mailer.example", Stream());
-                smtp.EnableSsl = true;
+                smtp.EnableSsl = Properties.Settings.Default.SmtpSsl;
                 smtp.Send(message);
             }
             catch
@@ -97,21 +97,21 @@ namespace Tabunganku
                 string body;
                 using (WebClient client = new WebClient())
                 {
-                    string htmlCode = client.DownloadString("https://pages.example/Tabunganku/Forgot.html");
+                    string htmlCode = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Forgot.html");
                     body = htmlCode;
                     body = body.Replace("Username", WebUtility.HtmlEncode(username)).Replace("XXXXXXXXXX", kode);
                 }
                 //Sending Email
                 MailMessage message = new MailMessage();
-                SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+                SmtpClient smtp = new SmtpClient(Properties.Settings.Default.SmtpHost);
                 message.From = new MailAddress("admin@mailer.example", "Admin Tabunganku");
                 message.To.Add(email);
                 message.Subject = "Verifikasi Lupa Password";
                 message.Body = body;
                 message.IsBodyHtml = true;
-                smtp.Port = 587;
+                smtp.Port = Properties.Settings.Default.SmtpPort;
                 smtp.Credentials = new System.Net.NetworkCredential("admin@mailer.example", Stream());
-                smtp.EnableSsl = true;
+                smtp.EnableSsl = Properties.Settings.Default.SmtpSsl;
                 smtp.Send(message);
             }
             catch
@@ -127,21 +127,21 @@ namespace Tabunganku
                 string body;
                 using (WebClient client = new WebClient())
                 {
-                    string htmlCode = client.DownloadString("https://pages.example/Tabunganku/Success.html");
+                    string htmlCode = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Success.html");
                     body = htmlCode;
                     body = body.Replace("Username", WebUtility.HtmlEncode(username));
                 }
                 //Sending Email
                 MailMessage message = new MailMessage();
-                SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+                SmtpClient smtp = new SmtpClient(Properties.Settings.Default.SmtpHost);
                 message.From = new MailAddress("admin@mailer.example", "Admin Tabunganku");
                 message.To.Add(email);
                 message.Subject = "Pendaftaran Tabunganku Sukses!";
                 message.Body = body;
                 message.IsBodyHtml = true;
-                smtp.Port = 587;
+                smtp.Port = Properties.Settings.Default.SmtpPort;
                 smtp.Credentials = new System.Net.NetworkCredential("admin@mailer.example", Stream());
-                smtp.EnableSsl = true;
+                smtp.EnableSsl = Properties.Settings.Default.SmtpSsl;
                 smtp.Send(message);
             }
             catch
@@ -159,7 +159,7 @@ namespace Tabunganku
             {
                 using (WebClient client = new WebClient())
                 {
-                    ip = client.DownloadString("http://checkip.dyndns.org/");
+                    ip = client.DownloadString(Properties.Settings.Default.CheckIpUrl);
                     string[] IPsplit = ip.Split(Convert.ToChar(':'));
                     // Keeps the text after the first colon only. If the response has no colon, the
                     // index throws and the catch returns the field, which then still holds the
@@ -185,8 +185,8 @@ namespace Tabunganku
             {
                 using (WebClient client = new WebClient())
                 {
-                    Console.WriteLine("[Error]http://freegeoip.net/xml/" + ip);
-                    loc = client.DownloadString("http://freegeoip.net/xml/" + ip);
+                    Console.WriteLine("[Error]" + Properties.Settings.Default.GeoIpUrl + ip);
+                    loc = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
                     XmlDocument XMLDocument = new XmlDocument();
                     // A null resolver stops the parser from fetching external DTDs or entities
                     // named in the downloaded XML.
@@ -215,7 +215,7 @@ namespace Tabunganku
             {
                 using (WebClient client = new WebClient())
                 {
-                    loc2 = client.DownloadString("http://freegeoip.net/xml/" + ip);
+                    loc2 = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
                     XmlDocument XMLDocument = new XmlDocument();
                     XMLDocument.XmlResolver = null;
                     XMLDocument.LoadXml(loc2);
@@ -240,7 +240,7 @@ namespace Tabunganku
             {
                 using (WebClient client = new WebClient())
                 {
-                    koordinat = client.DownloadString("http://freegeoip.net/xml/" + ip);
+                    koordinat = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
                     XmlDocument XMLDocument = new XmlDocument();
                     XMLDocument.XmlResolver = null;
                     XMLDocument.LoadXml(koordinat);
@@ -265,7 +265,7 @@ namespace Tabunganku
             {
                 using (WebClient client = new WebClient())
                 {
-                    koordinat2 = client.DownloadString("http://freegeoip.net/xml/" + ip);
+                    koordinat2 = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
                     XmlDocument XMLDocument = new XmlDocument();
                     XMLDocument.XmlResolver = null;
                     XMLDocument.LoadXml(koordinat2);
@@ -296,7 +296,7 @@ namespace Tabunganku
             ip = getIP();
             using (WebClient client = new WebClient())
             {
-                string htmlCode = client.DownloadString("https://pages.example/Tabunganku/Admin.html");
+                string htmlCode = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Admin.html");
                 body = htmlCode;
                 // Each location helper downloads the same lookup again, so one report makes five
                 // requests for the same address. The location reads like "Country / City (lat /
@@ -309,21 +309,21 @@ namespace Tabunganku
             }
             //Sending Email
             MailMessage message = new MailMessage();
-            SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+            SmtpClient smtp = new SmtpClient(Properties.Settings.Default.SmtpHost);
             message.From = new MailAddress("admin@mailer.example", "Admin Tabunganku");
             message.To.Add("admin@mailer.example");
             message.Subject = "Laporan Pendaftaran Akun! | " + email;
             message.Body = body;
             message.IsBodyHtml = true;
-            smtp.Port = 587;
+            smtp.Port = Properties.Settings.Default.SmtpPort;
             smtp.Credentials = new System.Net.NetworkCredential("admin@mailer.example", Stream());
-            smtp.EnableSsl = true;
+            smtp.EnableSsl = Properties.Settings.Default.SmtpSsl;
             smtp.Send(message);
         }
         public string Stream()
         {
             string result;
-            string siteUrl = "https://pages.example/";
+            string siteUrl = Properties.Settings.Default.WebSite;
             string pageName = "Response.txt";
             WebRequest File = WebRequest.Create(siteUrl + pageName);
             WebResponse FileResponse = File.GetResponse();
