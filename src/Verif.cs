@@ -332,6 +332,8 @@ namespace Tabunganku
             // Only the first line of the response is used as the password. A null result means the
             // response was empty.
             result = reader.ReadLine();
+            // Closing the reader ends the response, so its connection is free for the next mail.
+            reader.Close();
             return result;
         }
     }
