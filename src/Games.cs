@@ -118,10 +118,10 @@ namespace Tabunganku
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Random.Next excludes its upper bound, so the roll covers angkaPertama up to
-            // angkaKedua - 1. For 1 and 10 that is 1 to 9. When both are equal it always returns
+            // Random.Next excludes its upper bound, so angkaKedua + 1 lets the roll cover both
+            // numbers typed: for 1 and 10 that is 1 to 10. When both are equal it always returns
             // angkaPertama.
-            output = rnd.Next(angkaPertama, angkaKedua);
+            output = rnd.Next(angkaPertama, angkaKedua + 1);
             lblOutput.Text = output.ToString();
         }
 

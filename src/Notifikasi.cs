@@ -150,7 +150,7 @@ namespace Tabunganku
                     {
                         progressBar.Maximum = 100;
                         progressBar.Value = 0;
-                        lblKeperluan.Text = Convert.ToString(reader["Target"]);
+                        lblKeperluan.Text = Convert.ToString(reader["Keperluan"]);
                         lblTotalBiaya.Text = "Rp" + data.TargetBiaya(username, namaTarget).ToString("N0");
                         int sisaTarget = data.TargetBiaya(username, namaTarget) - data.TabunganUser(username);
                         if ((sisaTarget) > 0)
@@ -251,7 +251,7 @@ namespace Tabunganku
                             try
                             {
                                 string tanggal = DateTime.Now.ToString("dd-MM-yyyy");
-                                string time = DateTime.Now.ToString("hh:mm");
+                                string time = DateTime.Now.ToString("HH:mm");
                                 bool removeTbnk = penarikan.RemoveTabungan(int.Parse(biaya), "Withdraw", "Membayar Target", lblNamaTarget.Text, tanggal, username);
                                 bool addTbnk = penarikan.AddTabungan(int.Parse(biaya), "Withdraw", "Membayar Target", lblNamaTarget.Text, tanggal, username);
                                 if (removeTbnk == true && addTbnk == true)

@@ -80,9 +80,8 @@ namespace Tabunganku
             {
                 // Deskripsi field.
                 string tanggal = this.dateMenabung.Value.ToString("dd-MM-yyyy");
-                // "hh" is the 12-hour clock with no AM/PM marker, so 09:30 and 21:30 both give
-                // "09:30" in the log.
-                string time = this.dateMenabung.Value.ToString("hh:mm");
+                // "HH" is the 24-hour clock, so 21:30 is logged as "21:30".
+                string time = this.dateMenabung.Value.ToString("HH:mm");
                 // Integer division drops the remainder, so the saved monthly amount can fall short
                 // of the total: 600000 over 7 months gives 85714, and 85714 * 7 is 599998. A month
                 // count of 0 throws DivideByZeroException, and a value past int.MaxValue throws
