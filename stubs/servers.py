@@ -49,13 +49,14 @@ class WebHandler(http.server.BaseHTTPRequestHandler):
             self.reply(200, '<html><head><title>Current IP Check</title></head><body>'
                             'Current IP Address: %s</body></html>' % self.client_address[0])
         elif path.startswith('/xml/'):
-            place = LOCATIONS.get(path[len('/xml/'):])
+            address = path[len('/xml/'):]
+            place = LOCATIONS.get(address)
             if place is None:
                 self.reply(404, 'Not Found', 'text/plain')
             else:
                 self.reply(200, '<?xml version="1.0" encoding="UTF-8"?><Response><IP>%s</IP>'
                                 '<CountryName>%s</CountryName><City>%s</City><Latitude>%s</Latitude>'
-                                '<Longitude>%s</Longitude></Response>' % ((path[5:],) + place), 'text/xml')
+                                '<Longitude>%s</Longitude></Response>' % ((address,) + place), 'text/xml')
         else:
             file = os.path.normpath(os.path.join(SITE, path.lstrip('/')))
             if not file.startswith(SITE + os.sep) or not os.path.isfile(file):

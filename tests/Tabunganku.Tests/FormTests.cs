@@ -102,7 +102,11 @@ namespace Tabunganku.Tests
             Find<Control>(games, "txtAngkaKedua").Text = "2";
             Click(Find<Control>(games, "btnRoll"));
             HashSet<string> rolled = new HashSet<string>();
-            Assert.IsTrue(Pump(() => rolled.Add(output.Text) && false || status.Text == "MENANG!" || status.Text == "KALAH!", 15000));
+            Assert.IsTrue(Pump(() =>
+            {
+                rolled.Add(output.Text);
+                return status.Text == "MENANG!" || status.Text == "KALAH!";
+            }, 15000));
             rolled.Remove("0");
             CollectionAssert.AreEquivalent(new[] { "1", "2" }, rolled);
             Assert.AreEqual(output.Text == "2" ? "MENANG!" : "KALAH!", status.Text);

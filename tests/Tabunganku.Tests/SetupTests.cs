@@ -1,6 +1,6 @@
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -56,7 +56,12 @@ namespace Tabunganku.Tests
             {
                 connection.Open();
                 SQLiteDataReader reader = new SQLiteCommand("SELECT name FROM sqlite_master WHERE type = 'table' AND name <> 'sqlite_sequence'", connection).ExecuteReader();
-                return Enumerable.Range(0, 100).TakeWhile(i => reader.Read()).Select(i => reader.GetString(0)).ToArray();
+                List<string> tables = new List<string>();
+                while (reader.Read())
+                {
+                    tables.Add(reader.GetString(0));
+                }
+                return tables.ToArray();
             }
         }
     }
