@@ -45,6 +45,8 @@ namespace Tabunganku
         {
             if (txtKode1.Text != string.Empty && txtKode2.Text != string.Empty && txtKode3.Text != string.Empty)
             {
+                lblStatus.Text = "Valid";
+                lblStatus.ForeColor = Color.Green;
                 // Each part is compared exactly, including case, against its stored value.
                 if (txtKode1.Text != kode[0])
                 {
@@ -55,8 +57,6 @@ namespace Tabunganku
                 else
                 {
                     txtKode1.BackColor = Color.SpringGreen;
-                    lblStatus.Text = "Valid";
-                    lblStatus.ForeColor = Color.Green;
                 }
                 if (txtKode2.Text != kode[1])
                 {
@@ -67,8 +67,6 @@ namespace Tabunganku
                 else
                 {
                     txtKode2.BackColor = Color.SpringGreen;
-                    lblStatus.Text = "Valid";
-                    lblStatus.ForeColor = Color.Green;
                 }
                 if (txtKode3.Text != kode[2])
                 {
@@ -79,8 +77,6 @@ namespace Tabunganku
                 else
                 {
                     txtKode3.BackColor = Color.SpringGreen;
-                    lblStatus.Text = "Valid";
-                    lblStatus.ForeColor = Color.Green;
                 }
             }
             else

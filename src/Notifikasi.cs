@@ -179,7 +179,7 @@ namespace Tabunganku
                         int biayaPerhari_pay = (biayaPerbulan_pay / 30);
                         lblBiayaPerhari.Text = "Rp" + biayaPerhari_pay.ToString("N0") + "/hari";
                         decimal ambangTarget = (decimal)data.TabunganUser(username) / (decimal)data.TargetBiaya(username, namaTarget) * 100;
-                        if (ambangTarget > 100)
+                        if (ambangTarget >= 100)
                         {
                             lblStatusAmbang.Text = "Anda telah mencapai " + "100" + "% ambang Target";
                             UpdateProgress(100);

@@ -30,9 +30,9 @@ namespace Tabunganku
         {
             switch (args.Length > 0 ? args[0] : string.Empty)
             {
-                case "target":
+                case "target" when args.Length > 1:
                     return new Target { username = args[1] };
-                case "notifikasi":
+                case "notifikasi" when args.Length > 1:
                     List<string> targets = TargetNames(args[1]);
                     if (targets.Count == 1)
                     {
@@ -42,7 +42,7 @@ namespace Tabunganku
                     return new Notifikasi { username = args[1], targets = targets };
                 case "games":
                     return new Games();
-                case "kode":
+                case "kode" when args.Length > 3:
                     Verif verif = new Verif();
                     string[] kode = { verif.RandomString(5), verif.RandomString(5), verif.RandomString(5) };
                     string namaDepan = args[2], namaBelakang = args[3];

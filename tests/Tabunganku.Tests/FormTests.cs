@@ -33,7 +33,7 @@ namespace Tabunganku.Tests
         public void NotifikasiPagesAndPaysOnlyReachedTarget()
         {
             AddUser("alice", 1000000);
-            AddTarget("alice", "Laptop", 600000, 6, "Kuliah");
+            AddTarget("alice", "Laptop", 1000000, 5, "Kuliah");
             AddTarget("alice", "Motor", 2000000, 10, "Kerja");
             Form notifikasi = Program.CreateForm(new[] { "notifikasi", "alice" });
             notifikasi.Show();
@@ -43,7 +43,8 @@ namespace Tabunganku.Tests
             Assert.AreEqual("1/2", page.Text);
             Assert.AreEqual("Laptop", nama.Text);
             Assert.AreEqual("Kuliah", Find<Control>(notifikasi, "lblKeperluan").Text);
-            Assert.AreEqual("Rp100,000/bulan", Find<Control>(notifikasi, "lblBiayaPerbulan").Text);
+            Assert.AreEqual("Rp200,000/bulan", Find<Control>(notifikasi, "lblBiayaPerbulan").Text);
+            Assert.AreEqual("Anda telah mencapai 100% ambang Target", Find<Control>(notifikasi, "lblStatusAmbang").Text);
             Assert.IsTrue(right.Visible && left.Visible && bayar.Visible);
 
             Click(right);
@@ -63,24 +64,28 @@ namespace Tabunganku.Tests
             Click(bayar);
             Assert.AreEqual(new[] { "Membayar Target", "Membayar Target Sukses" }, Captions);
             Assert.AreEqual("Yes", Sql("SELECT Terbeli FROM Target WHERE Target = 'Laptop'"));
-            Assert.AreEqual(400000L, Sql("SELECT Tabungan FROM User WHERE Username = 'alice'"));
-            Assert.AreEqual(600000L, Sql("SELECT Nominal FROM Withdraw WHERE Keperluan = 'Laptop' AND Username = 'alice'"));
-            Assert.AreEqual(600000L, Sql("SELECT Nominal FROM Tabungan WHERE Keterangan = 'Laptop' AND Status = 'Withdraw'"));
+            Assert.AreEqual(0L, Sql("SELECT Tabungan FROM User WHERE Username = 'alice'"));
+            Assert.AreEqual(1000000L, Sql("SELECT Nominal FROM Withdraw WHERE Keperluan = 'Laptop' AND Username = 'alice'"));
+            Assert.AreEqual(1000000L, Sql("SELECT Nominal FROM Tabungan WHERE Keterangan = 'Laptop' AND Status = 'Withdraw'"));
             Assert.AreEqual("Motor", nama.Text);
 
             Answer(DialogResult.OK);
             Click(bayar);
             Assert.AreEqual("Gagal Membayar", Captions[2]);
             Assert.IsTrue(Sql("SELECT Terbeli FROM Target WHERE Target = 'Motor'") is DBNull);
-            Assert.AreEqual(400000L, Sql("SELECT Tabungan FROM User WHERE Username = 'alice'"));
+            Assert.AreEqual(0L, Sql("SELECT Tabungan FROM User WHERE Username = 'alice'"));
             Assert.IsFalse(notifikasi.Visible);
         }
 
         [Test]
-        public void NotifikasiNeedsTargets()
+        public void StartOpensNoFormWithoutTargetsOrWords()
         {
             AddUser("alice", 1000000);
             Assert.IsNull(Program.CreateForm(new[] { "notifikasi", "alice" }));
+            foreach (string[] args in new[] { new[] { "target" }, new[] { "notifikasi" }, new[] { "kode", "budi@mail.example", "Budi" } })
+            {
+                Assert.IsNull(Program.CreateForm(args));
+            }
         }
 
         [Test]
@@ -160,9 +165,9 @@ namespace Tabunganku.Tests
             part1.Text = kode.kode[0];
             part2.Text = "XXXXX";
             Assert.IsTrue(Pump(() => status.Text == "Insert Code", 1000));
-            part3.Text = kode.kode[2] + "X";
+            part3.Text = kode.kode[2];
             Assert.IsTrue(Pump(() => status.Text == "Invalid", 1000));
-            Assert.AreEqual(new[] { Color.SpringGreen, Color.Tomato, Color.Tomato }, new[] { part1.BackColor, part2.BackColor, part3.BackColor });
+            Assert.AreEqual(new[] { Color.SpringGreen, Color.Tomato, Color.SpringGreen }, new[] { part1.BackColor, part2.BackColor, part3.BackColor });
             Assert.AreEqual(Color.Tomato, status.ForeColor);
 
             Answer(DialogResult.OK);
@@ -171,8 +176,7 @@ namespace Tabunganku.Tests
             Assert.IsFalse(kode.verifSuccess);
 
             part2.Text = kode.kode[1];
-            part3.Text = kode.kode[2];
-            Assert.IsTrue(Pump(() => status.Text == "Valid" && part3.BackColor == Color.SpringGreen, 1000));
+            Assert.IsTrue(Pump(() => status.Text == "Valid", 1000));
             Assert.AreEqual(Color.SpringGreen, part2.BackColor);
             Answer(DialogResult.OK);
             Click(Find<Control>(kode, "btnVerif"));
