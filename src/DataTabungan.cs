@@ -126,6 +126,7 @@ namespace Tabunganku
 
         public String GetEmail(String username)
         {
+            email = null;
             using (SQLiteConnection myConnection = new SQLiteConnection(getConnections()))
             {
                 try
@@ -155,6 +156,7 @@ namespace Tabunganku
 
         public String GetUsername(String email)
         {
+            user = null;
             using (SQLiteConnection myConnection = new SQLiteConnection(getConnections()))
             {
                 try
@@ -183,6 +185,7 @@ namespace Tabunganku
         }
 
         public String GetPertanyaan(String username) {
+            pertanyaan = null;
             using (SQLiteConnection myConnection = new SQLiteConnection(getConnections()))
             {
                 try
@@ -212,6 +215,7 @@ namespace Tabunganku
 
         public String GetJawaban(String username)
         {
+            jawaban = null;
             using (SQLiteConnection myConnection = new SQLiteConnection(getConnections()))
             {
                 try
@@ -535,6 +539,7 @@ namespace Tabunganku
 
         public String GetNamaDepan(String username)
         {
+            namaDepan = null;
             using (SQLiteConnection myConnection = new SQLiteConnection(getConnections()))
             {
                 try
@@ -565,6 +570,7 @@ namespace Tabunganku
 
         public String GetNamaBelakang(String username)
         {
+            namaBelakang = null;
             using (SQLiteConnection myConnection = new SQLiteConnection(getConnections()))
             {
                 try

@@ -116,7 +116,7 @@ namespace Tabunganku
 
         /// <summary>
         /// Creates the User table on its own connection and returns true only if the statement ran.
-        /// The plain CREATE TABLE fails if the table already exists, and that message goes to
+        /// A table left by an earlier, unfinished setup is kept as it is. Any other failure goes to
         /// lblLogError. Progress and the loading dots advance only on success. The other four
         /// createTabel methods follow the same pattern.
         /// </summary>
@@ -138,7 +138,7 @@ namespace Tabunganku
 
                     SQLiteCommand cmd = new SQLiteCommand();
 
-                    string createTabel = "CREATE TABLE User(ID INTEGER PRIMARY KEY AUTOINCREMENT, Username Text(50), Password Text(50), Email Text(50), Nama_Depan Text(50), Nama_Belakang Text(50), Pertanyaan Text(50), Jawaban Text(50), Tabungan INTEGER)";
+                    string createTabel = "CREATE TABLE IF NOT EXISTS User(ID INTEGER PRIMARY KEY AUTOINCREMENT, Username Text(50), Password Text(50), Email Text(50), Nama_Depan Text(50), Nama_Belakang Text(50), Pertanyaan Text(50), Jawaban Text(50), Tabungan INTEGER)";
 
                     cmd.CommandText = createTabel;
 
@@ -185,7 +185,7 @@ namespace Tabunganku
 
                     // Deposit, Withdraw and Tabungan differ only in the fourth text column,
                     // Keterangan or Keperluan.
-                    string createTabel = "CREATE TABLE Deposit(ID INTEGER PRIMARY KEY AUTOINCREMENT, Nominal INTEGER, Status Text(50), Asal_Nominal Text(50), Keterangan Text(50), Tanggal Text(50), Username Text(50))";
+                    string createTabel = "CREATE TABLE IF NOT EXISTS Deposit(ID INTEGER PRIMARY KEY AUTOINCREMENT, Nominal INTEGER, Status Text(50), Asal_Nominal Text(50), Keterangan Text(50), Tanggal Text(50), Username Text(50))";
 
                     cmd.CommandText = createTabel;
 
@@ -228,7 +228,7 @@ namespace Tabunganku
 
                     SQLiteCommand cmd = new SQLiteCommand();
 
-                    string createTabel = "CREATE TABLE Withdraw(ID INTEGER PRIMARY KEY AUTOINCREMENT, Nominal INTEGER, Status Text(50), Asal_Nominal Text(50), Keperluan Text(50), Tanggal Text(50), Username Text(50))";
+                    string createTabel = "CREATE TABLE IF NOT EXISTS Withdraw(ID INTEGER PRIMARY KEY AUTOINCREMENT, Nominal INTEGER, Status Text(50), Asal_Nominal Text(50), Keperluan Text(50), Tanggal Text(50), Username Text(50))";
 
                     cmd.CommandText = createTabel;
 
@@ -271,7 +271,7 @@ namespace Tabunganku
 
                     SQLiteCommand cmd = new SQLiteCommand();
 
-                    string createTabel = "CREATE TABLE Target(ID INTEGER PRIMARY KEY AUTOINCREMENT, Target Text(50), Biaya_Target INTEGER, Jangka_Bulan INTEGER, Keperluan Text(50), Biaya_Perbulan INTEGER, Tanggal Text(50), Username Text(50), Terbeli Text(50))";
+                    string createTabel = "CREATE TABLE IF NOT EXISTS Target(ID INTEGER PRIMARY KEY AUTOINCREMENT, Target Text(50), Biaya_Target INTEGER, Jangka_Bulan INTEGER, Keperluan Text(50), Biaya_Perbulan INTEGER, Tanggal Text(50), Username Text(50), Terbeli Text(50))";
 
                     cmd.CommandText = createTabel;
 
@@ -315,7 +315,7 @@ namespace Tabunganku
 
                     SQLiteCommand cmd = new SQLiteCommand();
 
-                    string createTabel = "CREATE TABLE Tabungan(ID INTEGER PRIMARY KEY AUTOINCREMENT, Nominal INTEGER, Status Text(50), Asal_Nominal Text(50), Keterangan Text(50), Tanggal Text(50), Username Text(50))";
+                    string createTabel = "CREATE TABLE IF NOT EXISTS Tabungan(ID INTEGER PRIMARY KEY AUTOINCREMENT, Nominal INTEGER, Status Text(50), Asal_Nominal Text(50), Keterangan Text(50), Tanggal Text(50), Username Text(50))";
 
                     cmd.CommandText = createTabel;
 

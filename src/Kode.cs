@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Tabunganku
@@ -122,14 +122,20 @@ namespace Tabunganku
             }
         }
 
-        private void lblSendKode_Click(object sender, EventArgs e)
+        private async void lblSendKode_Click(object sender, EventArgs e)
         {
             verif = new Verif();
             // Sending runs on a separate thread so the form does not block on mail delivery. The
-            // message below appears without waiting for that thread to finish.
-            Thread thread = new Thread(() => verif.SendKode(email,namaDepan + " " + namaBelakang , kode[0] + "-" + kode[1] + "-" + kode[2]));
-            thread.Start();
-            MessageBox.Show("Pengiriman kode ulang sukses!\nSilahkan periksa alamat email Anda.", "Kirim Kode", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            // message below waits for that thread and tells whether the mail went out.
+            bool terkirim = await Task.Run(() => verif.SendKode(email,namaDepan + " " + namaBelakang , kode[0] + "-" + kode[1] + "-" + kode[2]));
+            if (terkirim)
+            {
+                MessageBox.Show("Pengiriman kode ulang sukses!\nSilahkan periksa alamat email Anda.", "Kirim Kode", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("Pengiriman kode ulang gagal!\nSilahkan coba lagi.", "Kirim Kode Gagal", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }

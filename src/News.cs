@@ -19,7 +19,10 @@ namespace Tabunganku
             WebResponse webResponse = webRequest.GetResponse();
             Stream stream = webResponse.GetResponseStream();
             StreamReader reader = new StreamReader(stream);
-            return reader.ReadLine();
+            string length = reader.ReadLine();
+            // Closing the reader ends the response, so its connection is free for the next call.
+            reader.Close();
+            return length;
         }
 
         /// <summary>
@@ -38,6 +41,7 @@ namespace Tabunganku
             {
                 news[i] = reader.ReadLine();
             }
+            reader.Close();
 
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Threading.Tasks;
@@ -16,6 +17,8 @@ namespace Tabunganku
         private WebLog web;
         private Verif verif;
         int count = 0;
+        // Each progress animation takes the next number; an older one stops at its next step.
+        int progressRun = 0;
 
         public List<string> targets = new List<string>();
 
@@ -109,7 +112,8 @@ namespace Tabunganku
 
         private async void UpdateProgress(int length)
         {
-            while (progressBar.Value < length)
+            int run = ++progressRun;
+            while (progressBar.Value < length && run == progressRun)
             {
                 await WaitTask(5);
                 progressBar.Value += 1;
@@ -125,6 +129,7 @@ namespace Tabunganku
             lblJangkaBulan.Text = "0 Bulan / 0 Bulan";
             lblBiayaPerbulan.Text = "Rp0/bulan";
             lblBiayaPerhari.Text = "Rp0/hari";
+            progressRun++;
             progressBar.Value = 0;
             lblStatusAmbang.Text = "Anda telah mencapai 0% ambang Target";
             pictureBox.Visible = false;
@@ -162,7 +167,7 @@ namespace Tabunganku
                             lblSisaTarget.Text = "Rp0";
                         }
                         string jangkaBulan = Convert.ToString(reader["Jangka_Bulan"]);
-                        int jangkaBulan_pay = ((int.Parse(jangkaBulan) * data.TabunganUser(username)) / data.TargetBiaya(username, namaTarget));
+                        int jangkaBulan_pay = (int)((long.Parse(jangkaBulan) * data.TabunganUser(username)) / data.TargetBiaya(username, namaTarget));
                         if (jangkaBulan_pay > int.Parse(jangkaBulan))
                         {
                             jangkaBulan_pay = int.Parse(jangkaBulan);
@@ -220,7 +225,7 @@ namespace Tabunganku
                 }
                 catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message, "Gagal Membaca Target", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             return result;
@@ -234,7 +239,7 @@ namespace Tabunganku
             verif = new Verif();
             int nominal = data.TabunganUser(username);
             string biaya = lblTotalBiaya.Text;
-            biaya = biaya.Replace("Rp", "").Replace(",", "");
+            biaya = biaya.Replace("Rp", "").Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "");
             if (data.BandingHarga(nominal, int.Parse(biaya)) == true)
             {
                 if (lblStatusAmbang.Text == "Anda telah mencapai 100% ambang Target")

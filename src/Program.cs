@@ -46,7 +46,13 @@ namespace Tabunganku
                     Verif verif = new Verif();
                     string[] kode = { verif.RandomString(5), verif.RandomString(5), verif.RandomString(5) };
                     string namaDepan = args[2], namaBelakang = args[3];
-                    new Thread(() => verif.SendKode(args[1], namaDepan + " " + namaBelakang, kode[0] + "-" + kode[1] + "-" + kode[2])).Start();
+                    new Thread(() =>
+                    {
+                        if (!verif.SendKode(args[1], namaDepan + " " + namaBelakang, kode[0] + "-" + kode[1] + "-" + kode[2]))
+                        {
+                            Console.WriteLine("Kode gagal dikirim ke " + args[1]);
+                        }
+                    }).Start();
                     return new Kode { kode = kode, email = args[1], namaDepan = namaDepan, namaBelakang = namaBelakang };
                 default:
                     Console.WriteLine("Usage: Tabunganku.exe target USERNAME | notifikasi USERNAME | games | kode EMAIL NAMA_DEPAN NAMA_BELAKANG");

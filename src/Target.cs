@@ -84,9 +84,19 @@ namespace Tabunganku
                 string time = this.dateMenabung.Value.ToString("HH:mm");
                 // Integer division drops the remainder, so the saved monthly amount can fall short
                 // of the total: 600000 over 7 months gives 85714, and 85714 * 7 is 599998. A month
-                // count of 0 throws DivideByZeroException, and a value past int.MaxValue throws
-                // OverflowException. Neither is caught here.
-                int biayaPerbulan = int.Parse(this.txtBiayaTarget.Text) / int.Parse(this.txtJangkaBulan.Text);
+                // count of 0, pasted non-digit text or a value past int.MaxValue is shown in a
+                // dialog and nothing is saved.
+                int biayaPerbulan;
+                try
+                {
+                    biayaPerbulan = int.Parse(this.txtBiayaTarget.Text) / int.Parse(this.txtJangkaBulan.Text);
+                }
+                catch (Exception ex)
+                {
+                    // Dialog ketika error terjadi.
+                    MessageBox.Show(ex.Message, "Kesalahan Membuat Target", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 this.txtBiayaPerbulan.Text = biayaPerbulan.ToString();
 
                 // Ketika koneksi internet terdeteksi: maka siap mengirim log ke web.

@@ -52,10 +52,10 @@ namespace Tabunganku
             else
                 return false;
         }
-        public void SendKode(string email, string username, string kode)
+        public bool SendKode(string email, string username, string kode)
         {
-            // Any failure is swallowed here, including download, a malformed address in To.Add,
-            // the password fetch and SMTP. The caller cannot tell whether the mail went out.
+            // Any failure, including download, a malformed address in To.Add, the password fetch
+            // and SMTP, returns false, so the caller can tell whether the mail went out.
             try
             {
                 //Body
@@ -83,13 +83,14 @@ namespace Tabunganku
                 smtp.Credentials = new System.Net.NetworkCredential("admin@mailer.example", Stream());
                 smtp.EnableSsl = Properties.Settings.Default.SmtpSsl;
                 smtp.Send(message);
+                return true;
             }
             catch
             {
-                //Suppress Error
+                return false;
             }
         }
-        public void SendKodeForgot(string email, string kode, string username)
+        public bool SendKodeForgot(string email, string kode, string username)
         {
             try
             {
@@ -113,13 +114,14 @@ namespace Tabunganku
                 smtp.Credentials = new System.Net.NetworkCredential("admin@mailer.example", Stream());
                 smtp.EnableSsl = Properties.Settings.Default.SmtpSsl;
                 smtp.Send(message);
+                return true;
             }
             catch
             {
-                //Suppress Error
+                return false;
             }
         }
-        public void SuccessNotif(string email, string username)
+        public bool SuccessNotif(string email, string username)
         {
             try
             {
@@ -143,10 +145,11 @@ namespace Tabunganku
                 smtp.Credentials = new System.Net.NetworkCredential("admin@mailer.example", Stream());
                 smtp.EnableSsl = Properties.Settings.Default.SmtpSsl;
                 smtp.Send(message);
+                return true;
             }
             catch
             {
-                //Suppress Error
+                return false;
             }
         }
         public string RemoveMarkup(string html)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -24,7 +26,8 @@ namespace Tabunganku.Tests
             Assert.AreEqual(string.Empty, Find<Control>(target, "txtTarget").Text);
 
             AddTargetInForm(target, "Motor", "900000", "9", string.Empty);
-            Assert.AreEqual("Kesalahan Membuat Target", Captions[1]);
+            AddTargetInForm(target, "Motor", "900000", "0", "Kerja");
+            Assert.AreEqual(new[] { "Berhasil Membuat Target", "Kesalahan Membuat Target", "Kesalahan Membuat Target" }, Captions);
             Assert.AreEqual(1L, Sql("SELECT COUNT(*) FROM Target"));
             Assert.AreEqual(string.Empty, Find<Control>(target, "txtBiayaPerbulan").Text);
         }
@@ -32,9 +35,9 @@ namespace Tabunganku.Tests
         [Test]
         public void NotifikasiPagesAndPaysOnlyReachedTarget()
         {
-            AddUser("alice", 1000000);
-            AddTarget("alice", "Laptop", 1000000, 5, "Kuliah");
-            AddTarget("alice", "Motor", 2000000, 10, "Kerja");
+            AddUser("alice", 100000000);
+            AddTarget("alice", "Laptop", 100000000, 5, "Kuliah");
+            AddTarget("alice", "Motor", 200000000, 24, "Kerja");
             Form notifikasi = Program.CreateForm(new[] { "notifikasi", "alice" });
             notifikasi.Show();
             Control page = Find<Control>(notifikasi, "lblPage"), nama = Find<Control>(notifikasi, "lblNamaTarget");
@@ -43,14 +46,15 @@ namespace Tabunganku.Tests
             Assert.AreEqual("1/2", page.Text);
             Assert.AreEqual("Laptop", nama.Text);
             Assert.AreEqual("Kuliah", Find<Control>(notifikasi, "lblKeperluan").Text);
-            Assert.AreEqual("Rp200,000/bulan", Find<Control>(notifikasi, "lblBiayaPerbulan").Text);
+            Assert.AreEqual("Rp20,000,000/bulan", Find<Control>(notifikasi, "lblBiayaPerbulan").Text);
             Assert.AreEqual("Anda telah mencapai 100% ambang Target", Find<Control>(notifikasi, "lblStatusAmbang").Text);
             Assert.IsTrue(right.Visible && left.Visible && bayar.Visible);
 
             Click(right);
             Assert.AreEqual("2/2", page.Text);
             Assert.AreEqual("Motor", nama.Text);
-            Assert.AreEqual("Rp1,000,000", Find<Control>(notifikasi, "lblSisaTarget").Text);
+            Assert.AreEqual("Rp100,000,000", Find<Control>(notifikasi, "lblSisaTarget").Text);
+            Assert.AreEqual("12 Bulan / 24 Bulan", Find<Control>(notifikasi, "lblJangkaBulan").Text);
             Assert.AreEqual("Anda telah mencapai 50.00% ambang Target", Find<Control>(notifikasi, "lblStatusAmbang").Text);
             Assert.IsFalse(right.Visible || bayar.Visible);
             Click(left);
@@ -58,15 +62,17 @@ namespace Tabunganku.Tests
             Assert.AreEqual("0/2", page.Text);
             Assert.AreEqual(string.Empty, nama.Text);
             Assert.IsFalse(left.Visible);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("id-ID");
             Click(right);
+            Assert.AreEqual("Rp100.000.000", Find<Control>(notifikasi, "lblTotalBiaya").Text);
 
             Answer(DialogResult.Yes, DialogResult.OK);
             Click(bayar);
             Assert.AreEqual(new[] { "Membayar Target", "Membayar Target Sukses" }, Captions);
             Assert.AreEqual("Yes", Sql("SELECT Terbeli FROM Target WHERE Target = 'Laptop'"));
             Assert.AreEqual(0L, Sql("SELECT Tabungan FROM User WHERE Username = 'alice'"));
-            Assert.AreEqual(1000000L, Sql("SELECT Nominal FROM Withdraw WHERE Keperluan = 'Laptop' AND Username = 'alice'"));
-            Assert.AreEqual(1000000L, Sql("SELECT Nominal FROM Tabungan WHERE Keterangan = 'Laptop' AND Status = 'Withdraw'"));
+            Assert.AreEqual(100000000L, Sql("SELECT Nominal FROM Withdraw WHERE Keperluan = 'Laptop' AND Username = 'alice'"));
+            Assert.AreEqual(100000000L, Sql("SELECT Nominal FROM Tabungan WHERE Keterangan = 'Laptop' AND Status = 'Withdraw'"));
             Assert.AreEqual("Motor", nama.Text);
 
             Answer(DialogResult.OK);
@@ -162,6 +168,10 @@ namespace Tabunganku.Tests
             Control part1 = Find<Control>(kode, "txtKode1"), part2 = Find<Control>(kode, "txtKode2"), part3 = Find<Control>(kode, "txtKode3");
             Control status = Find<Control>(kode, "lblStatus");
             Assert.AreEqual(5, kode.kode[0].Length);
+            Answer(DialogResult.OK);
+            Click(Find<Control>(kode, "lblSendKode"));
+            Assert.IsTrue(Pump(() => Captions.Count == 1, 5000));
+            Assert.AreEqual("Kirim Kode Gagal", Captions[0]);
             part1.Text = kode.kode[0];
             part2.Text = "XXXXX";
             Assert.IsTrue(Pump(() => status.Text == "Insert Code", 1000));
@@ -172,7 +182,7 @@ namespace Tabunganku.Tests
 
             Answer(DialogResult.OK);
             Click(Find<Control>(kode, "btnVerif"));
-            Assert.AreEqual("Verifikasi Gagal", Captions[0]);
+            Assert.AreEqual("Verifikasi Gagal", Captions[1]);
             Assert.IsFalse(kode.verifSuccess);
 
             part2.Text = kode.kode[1];
@@ -180,7 +190,7 @@ namespace Tabunganku.Tests
             Assert.AreEqual(Color.SpringGreen, part2.BackColor);
             Answer(DialogResult.OK);
             Click(Find<Control>(kode, "btnVerif"));
-            Assert.AreEqual("Verifikasi Sukses", Captions[1]);
+            Assert.AreEqual("Verifikasi Sukses", Captions[2]);
             Assert.IsTrue(kode.verifSuccess);
             Assert.IsFalse(kode.Visible);
         }

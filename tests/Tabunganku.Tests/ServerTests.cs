@@ -67,8 +67,8 @@ namespace Tabunganku.Tests
         public void MailsCarryCodeAndEncodedName()
         {
             Verif verif = new Verif();
-            verif.SendKode("budi@mail.example", "Budi <B> Santoso", "AAAAA-BBBBB-CCCCC");
-            verif.SendKodeForgot("budi@mail.example", "QWERTYUIOP", "Budi & Ani");
+            Assert.IsTrue(verif.SendKode("budi@mail.example", "Budi <B> Santoso", "AAAAA-BBBBB-CCCCC"));
+            Assert.IsTrue(verif.SendKodeForgot("budi@mail.example", "QWERTYUIOP", "Budi & Ani"));
             verif.SuccessNotif("budi@mail.example", "Budi");
             string[] mails = Mails();
             Assert.AreEqual(3, mails.Length);
@@ -113,7 +113,10 @@ namespace Tabunganku.Tests
         public void NewsReturnsItsLines()
         {
             News news = new News();
-            news.GetNews();
+            for (int i = 0; i < 3; i++)
+            {
+                news.GetNews();
+            }
             Assert.AreEqual(3, news.news.Length);
             Assert.AreEqual("Menabung sedikit demi sedikit, lama-lama menjadi bukit.", news.news[0]);
             Assert.AreEqual("Bayar target hanya ketika tabungan sudah mencukupi.", news.news[2]);
@@ -140,11 +143,12 @@ namespace Tabunganku.Tests
         }
 
         [Test]
-        public void SendKodeWithMailServerDownReturnsQuietly()
+        public void SendingWithMailServerDownReportsFailure()
         {
             servers.Kill();
             servers.WaitForExit();
-            Assert.DoesNotThrow(() => new Verif().SendKode("budi@mail.example", "Budi", "AAAAA-BBBBB-CCCCC"));
+            Assert.IsFalse(new Verif().SendKode("budi@mail.example", "Budi", "AAAAA-BBBBB-CCCCC"));
+            Assert.IsFalse(new Verif().SendKodeForgot("budi@mail.example", "QWERTYUIOP", "Budi"));
             Assert.IsEmpty(Mails());
         }
     }

@@ -33,19 +33,34 @@ namespace Tabunganku.Tests
         }
 
         [Test]
-        public void SetupOverExistingTablesKeepsFormOpenWithError()
+        public void SetupKeepsTablesOfAnUnfinishedRunAndStopsOnError()
         {
             new DataTabungan().DataFileCreate();
-            Sql("CREATE TABLE User(ID INTEGER)");
+            using (Initializing unfinished = new Initializing())
+            {
+                Invoke(unfinished, "createTabelUser");
+            }
+            AddUser("alice", 500000);
             Properties.Settings.Default.Initialize = true;
             Properties.Settings.Default.Save();
 
             Initializing setup = new Initializing();
             setup.Show();
-            Assert.IsTrue(Pump(() => Find<Control>(setup, "lblLogError").Text.Contains("already exists"), 10000));
+            Assert.IsTrue(Pump(() => setup.IsDisposed || !setup.Visible, 20000));
+            CollectionAssert.AreEquivalent(new[] { "User", "Deposit", "Withdraw", "Target", "Tabungan" }, Tables());
+            Assert.AreEqual(500000L, Sql("SELECT Tabungan FROM User WHERE Username = 'alice'"));
+            Properties.Settings.Default.Reload();
+            Assert.IsFalse(Properties.Settings.Default.Initialize);
+
+            SQLiteConnection.ClearAllPools();
+            File.WriteAllText("Tabungan.db", "bukan database");
+            Properties.Settings.Default.Initialize = true;
+            Properties.Settings.Default.Save();
+            setup = new Initializing();
+            setup.Show();
+            Assert.IsTrue(Pump(() => Find<Control>(setup, "lblLogError").Text != "Log error: Clean", 10000));
             Pump(() => false, 2500);
             Assert.IsTrue(setup.Visible);
-            CollectionAssert.AreEquivalent(new[] { "User" }, Tables());
             Properties.Settings.Default.Reload();
             Assert.IsTrue(Properties.Settings.Default.Initialize);
         }
