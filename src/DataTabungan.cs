@@ -260,8 +260,8 @@ namespace Tabunganku
                     sqlComand.Parameters.Add(new SQLiteParameter("@password", password));
                     sqlComand.Parameters.Add(new SQLiteParameter("@username", username));
 
-                    sqlComand.ExecuteNonQuery();
-                    edited = true;
+                    // A username with no row updates nothing, and that is no success.
+                    edited = sqlComand.ExecuteNonQuery() > 0;
                 }
                 catch (Exception)
                 {
@@ -428,8 +428,7 @@ namespace Tabunganku
                     sqlComand.Parameters.Add(new SQLiteParameter("@tabungan", nominal));
                     sqlComand.Parameters.Add(new SQLiteParameter("@username", username));
 
-                    sqlComand.ExecuteNonQuery();
-                    edited = true;
+                    edited = sqlComand.ExecuteNonQuery() > 0;
                 }
                 catch (Exception)
                 {
@@ -484,8 +483,7 @@ namespace Tabunganku
                     sqlComand.Parameters.Add(new SQLiteParameter("@username", username));
                     sqlComand.Parameters.Add(new SQLiteParameter("@namaTarget", namaTarget));
 
-                    sqlComand.ExecuteNonQuery();
-                    edited = true;
+                    edited = sqlComand.ExecuteNonQuery() > 0;
                 }
                 catch (Exception)
                 {
@@ -525,8 +523,7 @@ namespace Tabunganku
                     sqlComand.Parameters.Add(new SQLiteParameter("@namaBelakang", namaBelakang));
                     sqlComand.Parameters.Add(new SQLiteParameter("@username", username));
 
-                    sqlComand.ExecuteNonQuery();
-                    edited = true;
+                    edited = sqlComand.ExecuteNonQuery() > 0;
                 }
                 catch(Exception ex)
                 {

@@ -45,7 +45,7 @@ namespace Tabunganku
         }
         public bool ValidEmail(string email)
         {
-            Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             Match match = regex.Match(email);
             if (match.Success)
                 return true;
@@ -158,15 +158,15 @@ namespace Tabunganku
         }
         public string getIP()
         {
+            ip = null;
             try
             {
                 using (WebClient client = new WebClient())
                 {
-                    ip = client.DownloadString(Properties.Settings.Default.CheckIpUrl);
-                    string[] IPsplit = ip.Split(Convert.ToChar(':'));
+                    string page = client.DownloadString(Properties.Settings.Default.CheckIpUrl);
+                    string[] IPsplit = page.Split(Convert.ToChar(':'));
                     // Keeps the text after the first colon only. If the response has no colon, the
-                    // index throws and the catch returns the field, which then still holds the
-                    // whole downloaded page.
+                    // index throws and the catch returns null.
                     ip = IPsplit[1];
                     ip = ip.Trim();
                     ip = ip.Replace("if", "");
@@ -178,27 +178,27 @@ namespace Tabunganku
             {
                 Console.WriteLine(x.Message);
             }
-            // On failure this returns whatever the field last held: null before any successful
-            // call, or a stale or partial value afterwards.
+            // On failure this returns null, never a value from an earlier call.
             return ip;
         }
         public string getIPCountry(string ip)
         {
+            loc = null;
             try
             {
                 using (WebClient client = new WebClient())
                 {
                     Console.WriteLine("[Error]" + Properties.Settings.Default.GeoIpUrl + ip);
-                    loc = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
+                    string xml = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
                     XmlDocument XMLDocument = new XmlDocument();
                     // A null resolver stops the parser from fetching external DTDs or entities
                     // named in the downloaded XML.
                     XMLDocument.XmlResolver = null;
-                    XMLDocument.LoadXml(loc);
+                    XMLDocument.LoadXml(xml);
                     XmlNodeList xmlArea = XMLDocument.GetElementsByTagName("CountryName");
 
-                    // The text of the last matching element wins. If no element matches, loc keeps
-                    // the raw XML document, and that becomes the return value.
+                    // The text of the last matching element wins. If no element matches, or the
+                    // lookup fails, the result is null.
                     foreach (XmlNode xmlResult in xmlArea)
                     {
                         loc = xmlResult.InnerText;
@@ -214,14 +214,15 @@ namespace Tabunganku
         }
         public string getIPCity(string ip)
         {
+            loc2 = null;
             try
             {
                 using (WebClient client = new WebClient())
                 {
-                    loc2 = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
+                    string xml = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
                     XmlDocument XMLDocument = new XmlDocument();
                     XMLDocument.XmlResolver = null;
-                    XMLDocument.LoadXml(loc2);
+                    XMLDocument.LoadXml(xml);
                     XmlNodeList xmlArea = XMLDocument.GetElementsByTagName("City");
 
                     foreach (XmlNode xmlResult in xmlArea)
@@ -239,14 +240,15 @@ namespace Tabunganku
         }
         public string getIPLatitute(string ip)
         {
+            koordinat = null;
             try
             {
                 using (WebClient client = new WebClient())
                 {
-                    koordinat = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
+                    string xml = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
                     XmlDocument XMLDocument = new XmlDocument();
                     XMLDocument.XmlResolver = null;
-                    XMLDocument.LoadXml(koordinat);
+                    XMLDocument.LoadXml(xml);
                     XmlNodeList xmlArea = XMLDocument.GetElementsByTagName("Latitude");
 
                     foreach (XmlNode xmlResult in xmlArea)
@@ -264,14 +266,15 @@ namespace Tabunganku
         }
         public string getIPLongtitude(string ip)
         {
+            koordinat2 = null;
             try
             {
                 using (WebClient client = new WebClient())
                 {
-                    koordinat2 = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
+                    string xml = client.DownloadString(Properties.Settings.Default.GeoIpUrl + ip);
                     XmlDocument XMLDocument = new XmlDocument();
                     XMLDocument.XmlResolver = null;
-                    XMLDocument.LoadXml(koordinat2);
+                    XMLDocument.LoadXml(xml);
                     XmlNodeList xmlArea = XMLDocument.GetElementsByTagName("Longitude");
 
                     foreach (XmlNode xmlResult in xmlArea)

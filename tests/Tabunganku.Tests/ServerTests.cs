@@ -105,7 +105,7 @@ namespace Tabunganku.Tests
             Assert.AreEqual("-6.2", verif.getIPLatitute("127.0.0.1"));
             Assert.AreEqual("106.8", verif.getIPLongtitude("127.0.0.1"));
             Assert.AreEqual("Bandung", verif.getIPCity("203.0.113.7"));
-            Assert.AreEqual("Bandung", verif.getIPCity("192.0.2.1"));
+            Assert.IsNull(verif.getIPCity("192.0.2.1"));
             Assert.IsNull(new Verif().getIPCountry("192.0.2.1"));
         }
 
