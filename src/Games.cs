@@ -210,7 +210,7 @@ namespace Tabunganku
 
         }
 
-        private void metroLabel4_Click(object sender, EventArgs e)
+        private void lblNilaiAnda_Click(object sender, EventArgs e)
         {
 
         }
@@ -319,7 +319,7 @@ namespace Tabunganku
             this.metroLabel2 = new MetroFramework.Controls.MetroLabel();
             this.txtAngkaPertama = new MetroFramework.Controls.MetroTextBox();
             this.metroLabel1 = new MetroFramework.Controls.MetroLabel();
-            this.g = new MetroFramework.Controls.MetroTabPage();
+            this.metroTabPage2 = new MetroFramework.Controls.MetroTabPage();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.lblNilaiAnda = new MetroFramework.Controls.MetroLabel();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
@@ -334,7 +334,7 @@ namespace Tabunganku
             this.groupBox3.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.g.SuspendLayout();
+            this.metroTabPage2.SuspendLayout();
             this.groupBox6.SuspendLayout();
             this.groupBox5.SuspendLayout();
             this.groupBox4.SuspendLayout();
@@ -343,7 +343,7 @@ namespace Tabunganku
             // metroTabControl1
             // 
             this.metroTabControl1.Controls.Add(this.metroTabPage1);
-            this.metroTabControl1.Controls.Add(this.g);
+            this.metroTabControl1.Controls.Add(this.metroTabPage2);
             this.metroTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.metroTabControl1.Location = new System.Drawing.Point(20, 60);
             this.metroTabControl1.Name = "metroTabControl1";
@@ -568,23 +568,23 @@ namespace Tabunganku
             this.metroLabel1.TabIndex = 0;
             this.metroLabel1.Text = "Dari angka:";
             // 
-            // g
+            // metroTabPage2
             // 
-            this.g.Controls.Add(this.listResult);
-            this.g.Controls.Add(this.groupBox6);
-            this.g.Controls.Add(this.groupBox5);
-            this.g.Controls.Add(this.groupBox4);
-            this.g.HorizontalScrollbarBarColor = true;
-            this.g.HorizontalScrollbarHighlightOnWheel = false;
-            this.g.HorizontalScrollbarSize = 10;
-            this.g.Location = new System.Drawing.Point(4, 38);
-            this.g.Name = "g";
-            this.g.Size = new System.Drawing.Size(298, 248);
-            this.g.TabIndex = 1;
-            this.g.Text = "Kuis";
-            this.g.VerticalScrollbarBarColor = true;
-            this.g.VerticalScrollbarHighlightOnWheel = false;
-            this.g.VerticalScrollbarSize = 10;
+            this.metroTabPage2.Controls.Add(this.listResult);
+            this.metroTabPage2.Controls.Add(this.groupBox6);
+            this.metroTabPage2.Controls.Add(this.groupBox5);
+            this.metroTabPage2.Controls.Add(this.groupBox4);
+            this.metroTabPage2.HorizontalScrollbarBarColor = true;
+            this.metroTabPage2.HorizontalScrollbarHighlightOnWheel = false;
+            this.metroTabPage2.HorizontalScrollbarSize = 10;
+            this.metroTabPage2.Location = new System.Drawing.Point(4, 38);
+            this.metroTabPage2.Name = "metroTabPage2";
+            this.metroTabPage2.Size = new System.Drawing.Size(298, 248);
+            this.metroTabPage2.TabIndex = 1;
+            this.metroTabPage2.Text = "Kuis";
+            this.metroTabPage2.VerticalScrollbarBarColor = true;
+            this.metroTabPage2.VerticalScrollbarHighlightOnWheel = false;
+            this.metroTabPage2.VerticalScrollbarSize = 10;
             // 
             // groupBox6
             // 
@@ -605,7 +605,7 @@ namespace Tabunganku
             this.lblNilaiAnda.Size = new System.Drawing.Size(283, 24);
             this.lblNilaiAnda.TabIndex = 7;
             this.lblNilaiAnda.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.lblNilaiAnda.Click += new System.EventHandler(this.metroLabel4_Click);
+            this.lblNilaiAnda.Click += new System.EventHandler(this.lblNilaiAnda_Click);
             // 
             // groupBox5
             // 
@@ -736,7 +736,7 @@ namespace Tabunganku
             this.groupBox2.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.g.ResumeLayout(false);
+            this.metroTabPage2.ResumeLayout(false);
             this.groupBox6.ResumeLayout(false);
             this.groupBox5.ResumeLayout(false);
             this.groupBox4.ResumeLayout(false);
@@ -759,7 +759,7 @@ namespace Tabunganku
         private MetroFramework.Controls.MetroLabel lblStatus;
         private System.Windows.Forms.Timer timer1;
         private MetroFramework.Controls.MetroLabel lblPercent;
-        private MetroFramework.Controls.MetroTabPage g;
+        private MetroFramework.Controls.MetroTabPage metroTabPage2;
         private System.Windows.Forms.GroupBox groupBox4;
         private MetroFramework.Controls.MetroTextBox txtPertanyaan;
         private System.Windows.Forms.GroupBox groupBox5;
