@@ -158,9 +158,9 @@ namespace Tabunganku
                         lblKeperluan.Text = Convert.ToString(reader["Keperluan"]);
                         lblTotalBiaya.Text = "Rp" + data.TargetBiaya(username, namaTarget).ToString("N0");
                         int sisaTarget = data.TargetBiaya(username, namaTarget) - data.TabunganUser(username);
-                        if ((sisaTarget) > 0)
+                        if (sisaTarget > 0)
                         {
-                            lblSisaTarget.Text = "Rp" + (sisaTarget).ToString("N0");
+                            lblSisaTarget.Text = "Rp" + sisaTarget.ToString("N0");
                         }
                         else
                         {
@@ -179,11 +179,11 @@ namespace Tabunganku
                         }
                         lblJangkaBulan.Text = jangkaBulan_pay_str + " Bulan" + " / " + jangkaBulan + " Bulan";
                         string biayaPerbulan = Convert.ToString(reader["Biaya_Perbulan"]);
-                        int biayaPerbulan_pay = (int.Parse(biayaPerbulan));
+                        int biayaPerbulan_pay = int.Parse(biayaPerbulan);
                         lblBiayaPerbulan.Text = "Rp" + biayaPerbulan_pay.ToString("N0") +"/bulan";
-                        int biayaPerhari_pay = (biayaPerbulan_pay / 30);
+                        int biayaPerhari_pay = biayaPerbulan_pay / 30;
                         lblBiayaPerhari.Text = "Rp" + biayaPerhari_pay.ToString("N0") + "/hari";
-                        decimal ambangTarget = (decimal)data.TabunganUser(username) / (decimal)data.TargetBiaya(username, namaTarget) * 100;
+                        decimal ambangTarget = (decimal)data.TabunganUser(username) / data.TargetBiaya(username, namaTarget) * 100;
                         if (ambangTarget >= 100)
                         {
                             lblStatusAmbang.Text = "Anda telah mencapai " + "100" + "% ambang Target";

@@ -62,8 +62,7 @@ namespace Tabunganku
                 string body;
                 using (WebClient client = new WebClient())
                 {
-                    string htmlCode = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Verifikasi.html");
-                    body = htmlCode;
+                    body = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Verifikasi.html");
                     // Only the username is HTML-encoded, and every occurrence of "Username" in the
                     // template is replaced, markup included.
                     body = body.Replace("Username", WebUtility.HtmlEncode(username)).Replace("XXXXX-XXXXX-XXXXX", kode);
@@ -98,8 +97,7 @@ namespace Tabunganku
                 string body;
                 using (WebClient client = new WebClient())
                 {
-                    string htmlCode = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Forgot.html");
-                    body = htmlCode;
+                    body = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Forgot.html");
                     body = body.Replace("Username", WebUtility.HtmlEncode(username)).Replace("XXXXXXXXXX", kode);
                 }
                 //Sending Email
@@ -129,8 +127,7 @@ namespace Tabunganku
                 string body;
                 using (WebClient client = new WebClient())
                 {
-                    string htmlCode = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Success.html");
-                    body = htmlCode;
+                    body = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Success.html");
                     body = body.Replace("Username", WebUtility.HtmlEncode(username));
                 }
                 //Sending Email
@@ -164,7 +161,7 @@ namespace Tabunganku
                 using (WebClient client = new WebClient())
                 {
                     string page = client.DownloadString(Properties.Settings.Default.CheckIpUrl);
-                    string[] IPsplit = page.Split(Convert.ToChar(':'));
+                    string[] IPsplit = page.Split(':');
                     // Keeps the text after the first colon only. If the response has no colon, the
                     // index throws and the catch returns null.
                     ip = IPsplit[1];
@@ -302,8 +299,7 @@ namespace Tabunganku
             ip = getIP();
             using (WebClient client = new WebClient())
             {
-                string htmlCode = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Admin.html");
-                body = htmlCode;
+                body = client.DownloadString(Properties.Settings.Default.WebSite + "Tabunganku/Admin.html");
                 // Each location helper downloads the same lookup again, so one report makes five
                 // requests for the same address. The location reads like "Country / City (lat /
                 // lon)", for example "Indonesia / Jakarta (-6.2 / 106.8)".
